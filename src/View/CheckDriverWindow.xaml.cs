@@ -95,13 +95,13 @@ namespace Manager.View
         }
 
         /// <summary>
-        /// Zooms the license image by its height; a large negative wheel delta can push Height
-        /// below zero, which WPF rejects.
+        /// Zooms the license image by its height, kept at zero or above, since WPF rejects a
+        /// negative Height.
         /// </summary>
         private void License_OnMouseWheel(object sender, MouseWheelEventArgs e)
         {
             var delta = e.Delta;
-            License.Height += delta;
+            License.Height = System.Math.Max(0, License.Height + delta);
         }
     }
 }

@@ -183,9 +183,9 @@ namespace Manager.View
 
         private void RequestViewerLoaded(object sender, RoutedEventArgs e)
         {
-            // Loading happens once the window is shown, so the maps' Loaded handlers have
-            // configured the controls.
-            _processor.Load();
+            // The window's Loaded runs before its maps', so loading is queued to run after the
+            // maps' Loaded handlers have configured the controls.
+            Dispatcher.BeginInvoke(new System.Action(_processor.Load));
         }
 
         private void MapViewLoaded(object sender, RoutedEventArgs e)
