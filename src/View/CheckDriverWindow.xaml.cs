@@ -95,13 +95,14 @@ namespace Manager.View
         }
 
         /// <summary>
-        /// Zooms the license image by its height, kept at zero or above, since WPF rejects a
-        /// negative Height.
+        /// Zooms the license image by its height; a step that would leave it no height is skipped,
+        /// since WPF rejects a negative Height and an image of no height gets no more wheel events.
         /// </summary>
         private void License_OnMouseWheel(object sender, MouseWheelEventArgs e)
         {
             var delta = e.Delta;
-            License.Height = System.Math.Max(0, License.Height + delta);
+            if (License.Height + delta > 0)
+                License.Height += delta;
         }
     }
 }

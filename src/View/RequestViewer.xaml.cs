@@ -57,8 +57,11 @@ namespace Manager.View
                 {"UnloadPosition", SetUnloadPosition}
             };
 
-            // One bitmap feeds both marker images.
-            var bitmap = new System.Drawing.Bitmap(Properties.Resources.marker);
+            // One bitmap feeds both marker images; the images hold their own copies, so both
+            // bitmaps are disposed once converted.
+            var resource = Properties.Resources.marker;
+            var bitmap = new System.Drawing.Bitmap(resource);
+            resource.Dispose();
             _unloadMarker = new Image
             {
                 Source = Converters.RatingConverter.ConvertBitmapToSourse(bitmap),
@@ -110,6 +113,7 @@ namespace Manager.View
                 Height = 30,
                 Margin = new Thickness(-10, -30, 0, 0)
             };
+            bitmap.Dispose();
             _loadMarker.MouseDown +=
                 (sender, args) =>
                 {
