@@ -8,13 +8,5 @@ namespace Manager.VewModel
             : base(trailer)
         {
         }
-
-        /// <summary>
-        /// The name CheckTrailerWindow calls for NewDocumentType.
-        /// </summary>
-        public void NewCocumentType(int index)
-        {
-            NewDocumentType(index);
-        }
     }
 }

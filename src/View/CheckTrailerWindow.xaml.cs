@@ -38,7 +38,7 @@ namespace Manager.View
         /// </summary>
         private void SelectNewDocumentType(object sender, SelectionChangedEventArgs e)
         {
-            _checkTrailer.NewCocumentType(DocTypeBox.SelectedIndex);
+            _checkTrailer.NewDocumentType(DocTypeBox.SelectedIndex);
         }
     }
 }

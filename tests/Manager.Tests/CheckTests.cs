@@ -95,7 +95,7 @@ namespace Manager.Tests
         public void TrailerConfirmSavesTheTypeAndDeleteRemovesTheRow()
         {
             var check = new CheckTrailer(Db.Add<AccreditationTrailer>(new {Number = "АА123477"}));
-            check.NewCocumentType(1);
+            check.NewDocumentType(1);
             check.Confirm();
 
             var saved = Db.Find<AccreditationTrailer>(check.Row.Id);
