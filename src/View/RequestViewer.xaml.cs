@@ -64,7 +64,7 @@ namespace Manager.View
             resource.Dispose();
             _unloadMarker = new Image
             {
-                Source = Converters.RatingConverter.ConvertBitmapToSourse(bitmap),
+                Source = Converters.RatingConverter.ConvertBitmapToSource(bitmap),
                 Width = 20,
                 Height = 30,
                 Margin = new Thickness(-10, -30, 0, 0)
@@ -108,7 +108,7 @@ namespace Manager.View
 
             _loadMarker = new Image
             {
-                Source = Converters.RatingConverter.ConvertBitmapToSourse(bitmap),
+                Source = Converters.RatingConverter.ConvertBitmapToSource(bitmap),
                 Width = 20,
                 Height = 30,
                 Margin = new Thickness(-10, -30, 0, 0)
