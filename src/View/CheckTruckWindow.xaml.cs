@@ -11,15 +11,12 @@ namespace Manager.View
     /// </summary>
     public partial class CheckTruckWindow
     {
-        /// <summary>
-        /// Not readonly, though it is only assigned in the constructor.
-        /// </summary>
-        private CheckTruck _checkTruck;
+        private readonly CheckTruck _checkTruck;
 
-        public CheckTruckWindow(AccreditationTruck track)
+        public CheckTruckWindow(AccreditationTruck truck)
         {
             InitializeComponent();
-            _checkTruck = new CheckTruck(track);
+            _checkTruck = new CheckTruck(truck);
             DataContext = _checkTruck;
         }
 
