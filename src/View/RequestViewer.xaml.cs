@@ -32,14 +32,13 @@ namespace Manager.View
         /// <summary>
         /// Shared by both markers, so only one drag can be active at a time.
         /// </summary>
-        private bool _loadMarkerPress;
+        private bool _markerPressed;
+        private GPoint _unloadPos;
         /// <summary>
         /// The offset fields keep the grab point under the cursor. Example: marker at local
         /// (100,200), press at (104,190) gives _dx=4, _dy=-10, and a move to (150,250) places the
         /// point at (146,260).
         /// </summary>
-        private Point _point;
-        private GPoint _unloadPos;
         private double _dx, _dy;
         private readonly Image _loadMarker;
         private GPoint _loadPos;
@@ -72,7 +71,7 @@ namespace Manager.View
             _unloadMarker.MouseDown +=
                 (sender, args) =>
                 {
-                    _loadMarkerPress = true;
+                    _markerPressed = true;
                     var point = args.GetPosition(MapUnload);
                     // _unloadPos must be current, which the drag and zoom handlers keep it, or the
                     // offset is wrong.
@@ -84,7 +83,7 @@ namespace Manager.View
             _unloadMarker.MouseMove +=
                 (sender, args) =>
                 {
-                    if (!_loadMarkerPress)
+                    if (!_markerPressed)
                         return;
                     var point = args.GetPosition(MapUnload);
                     // Setting the position raises PropertyChanged, which rebuilds the marker and
@@ -94,7 +93,7 @@ namespace Manager.View
 			_unloadMarker.MouseUp +=
 				(b, e) =>
 				{
-                    _loadMarkerPress = false;
+                    _markerPressed = false;
                     MapUnload.CanDragMap = true;
                 };
             // Releasing on leave ends the drag if the cursor slips off the marker faster than it
@@ -102,7 +101,7 @@ namespace Manager.View
             _unloadMarker.MouseLeave +=
                 (b, e) =>
                 {
-                    _loadMarkerPress = false;
+                    _markerPressed = false;
                     MapUnload.CanDragMap = true;
                 };
 
@@ -117,7 +116,7 @@ namespace Manager.View
             _loadMarker.MouseDown +=
                 (sender, args) =>
                 {
-                    _loadMarkerPress = true;
+                    _markerPressed = true;
                     var point = args.GetPosition(MapLoad);
                     _dx = point.X - _loadPos.X;
                     _dy = point.Y - _loadPos.Y;
@@ -126,7 +125,7 @@ namespace Manager.View
             _loadMarker.MouseMove +=
                 (sender, args) =>
                 {
-                    if (!_loadMarkerPress)
+                    if (!_markerPressed)
                         return;
                     var point = args.GetPosition(MapLoad);
                     _processor.LoadPosition = MapLoad.FromLocalToLatLng((int) (point.X - _dx), (int) (point.Y - _dy));
@@ -134,13 +133,13 @@ namespace Manager.View
 			_loadMarker.MouseUp +=
 				(b, e) =>
 				{
-                    _loadMarkerPress = false;
+                    _markerPressed = false;
                     MapLoad.CanDragMap = true;
                 };
             _loadMarker.MouseLeave +=
                 (b, e) =>
                 {
-                    _loadMarkerPress = false;
+                    _markerPressed = false;
                     MapLoad.CanDragMap = true;
                 };
 		}
