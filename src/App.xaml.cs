@@ -1,7 +1,3 @@
-using System.Windows;
-using Manager.Properties;
-using Manager.VewModel;
-
 namespace Manager
 {
 	/// <summary>
