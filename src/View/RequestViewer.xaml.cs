@@ -56,11 +56,9 @@ namespace Manager.View
                 {"UnloadPosition", SetUnloadPosition}
             };
 
-            // One bitmap feeds both marker images; the images hold their own copies, so both
-            // bitmaps are disposed once converted.
-            var resource = Properties.Resources.marker;
-            var bitmap = new System.Drawing.Bitmap(resource);
-            resource.Dispose();
+            // One bitmap feeds both marker images; the images hold their own copies, so it is
+            // disposed once converted.
+            var bitmap = Properties.Resources.marker;
             _unloadMarker = new Image
             {
                 Source = Converters.RatingConverter.ConvertBitmapToSource(bitmap),
